@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 using SongsOfConquest;
-using SongsOfConquest.Client.UI;
+using UnityTransform = UnityEngine.Transform;
 
 using UnityEngine;
 
