@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using SongsOfConquest;
-using UnityTransform = UnityEngine.Transform;
 
 using UnityEngine;
 
@@ -55,7 +54,7 @@ namespace SongsOfConquest.Client.Audio
          // Create listener
          GameObject listenerGO = Instantiate(AudioListenerPrefab);
          DontDestroyOnLoad(listenerGO);
-         UnityTransform listenerTransform = listenerGO.GetComponent<UnityTransform>();
+         Transform listenerTransform = listenerGO.GetComponent<Transform>();
          AudioListenerController.Settings listenerSettings = new AudioListenerController.Settings()
          { ListenerTransform = listenerTransform, DebugSpritePrefab = AudioListenerDebugSpritePrefab };
          Container.Bind<AudioListenerController.Settings>().FromInstance(listenerSettings).AsSingle().WhenInjectedInto<AudioListenerController>();
